@@ -28,8 +28,8 @@ namespace OrkutAPILibrary
 		/// </summary>
 		private static OrkutLibrary _clientLibrary;
 		/// <summary>
-		/// Once this holds a non-empty value, IsAuthorizationNeeded reports false for good and
-		/// every API call is sent with this token.
+		/// While this holds a non-empty value, IsAuthorizationNeeded reports false and every API
+		/// call is sent with this token.
 		/// </summary>
 		private static string _orkutAccessToken;
 
@@ -53,9 +53,7 @@ namespace OrkutAPILibrary
 
 		public bool IsAuthorizationNeeded
 		{
-			// Setting a token clears the flag, but clearing the token later never sets the flag
-			// back. Once a token was seen, this keeps returning false until the private setter is
-			// used.
+			// Setting a token clears the flag. Initialize sets it back whenever it leaves no token.
 			get
 			{
 				if (!string.IsNullOrEmpty(_orkutAccessToken))
@@ -112,6 +110,7 @@ namespace OrkutAPILibrary
 			// Passing a token saved from an earlier session skips the OAuth dance. Leaving it null
 			// requires one of the authorize methods before any API call.
 			_orkutAccessToken = orkutAccessToken;
+			_clientLibrary.IsAuthorizationNeeded = string.IsNullOrEmpty(orkutAccessToken);
 
 			return _clientLibrary;
 		}
@@ -175,10 +174,8 @@ namespace OrkutAPILibrary
 				};
 			}
 
-			// Trim is called before the emptiness check, so a null verifier raises
-			// NullReferenceException instead of this OrkutException. Whitespace-only input is
-			// rejected.
-			if(String.IsNullOrEmpty(verifierCode.Trim()))
+			// Null, empty and whitespace-only input is rejected.
+			if(String.IsNullOrWhiteSpace(verifierCode))
 			{
 				throw new OrkutException("Verifier code cannot be null or empty")
 				{
@@ -265,8 +262,9 @@ namespace OrkutAPILibrary
 
 		/// <summary>
 		/// Sends one signed RPC call and returns the body stripped of its outer data wrapper, so
-		/// the factories can deserialize the inner object directly. It returns empty only when no
-		/// request could be prepared. Failures of the network call propagate to the caller.
+		/// the factories can deserialize the inner object directly. It returns empty when no
+		/// request could be prepared or when the call returned nothing ({"data":{}}), which the
+		/// write methods read as success. Failures of the network call propagate to the caller.
 		/// </summary>
 		internal static string ExecuteRequest(IDictionary<string, string> requestData)
 		{
@@ -304,7 +302,7 @@ namespace OrkutAPILibrary
 			// character, such as a newline. A body shorter than two characters makes Remove throw.
 			responseText = responseText.Remove(responseText.Count() - 2, 1);
 
-			return responseText;
+			return responseText.Trim() == "{}" ? string.Empty : responseText;
 		}
 
 		#endregion Authentication

@@ -70,15 +70,11 @@ namespace OrkutAPILibrary.Entities
             {
                 return isClientError;
             }
-            // Assigning any value sets the flag only when ErrorCode is in 400 to 499 (404 does,
-            // 503 does not), so ErrorCode must be set first. Nothing here turns the flag back to
-            // false.
+            // The assigned value holds, and an ErrorCode in 400 to 499 makes it true, so set
+            // ErrorCode first.
             set
             {
-                if (ErrorCode >= 400 && ErrorCode < 500)
-                {
-                    isClientError = true;
-                }
+                isClientError = value || (ErrorCode >= 400 && ErrorCode < 500);
             }
         }
 
@@ -91,13 +87,10 @@ namespace OrkutAPILibrary.Entities
             {
                 return isServerError;
             }
-            // Same rule for 500 to 599: 503 sets the flag, 404 leaves it unchanged.
+            // Same rule for 500 to 599.
             set
             {
-                if (ErrorCode >= 500 && ErrorCode < 600)
-                {
-                    isServerError = true;
-                }
+                isServerError = value || (ErrorCode >= 500 && ErrorCode < 600);
             }
         }
 

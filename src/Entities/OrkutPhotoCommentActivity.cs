@@ -3,10 +3,6 @@ using OrkutAPILibrary.Enums;
 
 namespace OrkutAPILibrary.Entities
 {
-	/// <summary>
-	/// The JSON name is "mediaTems", so only a property with exactly that spelling fills
-	/// CommentedPhotos.
-	/// </summary>
 	public class OrkutPhotoCommentActivity : OrkutActivity
 	{
 		public override ActivityType GetActivityType()
@@ -14,7 +10,7 @@ namespace OrkutAPILibrary.Entities
 			return ActivityType.PHOTO_COMMENT;
 		}
 
-		[JsonProperty(PropertyName = "mediaTems")]
+		[JsonProperty(PropertyName = "mediaItems")]
 		public OrkutMediaItem[] CommentedPhotos { get; set; }
 
 		[JsonProperty(PropertyName = "comments")]

@@ -1,4 +1,3 @@
-using OrkutAPILibrary.Resources;
 using OrkutAPILibrary.Utilities;
 
 namespace OrkutAPILibrary.Enums
