@@ -21,28 +21,22 @@ namespace DotNetOpenAuth.Messaging
 	}
 
 	/// <summary>
-	/// A URL that receives messages, with the HTTP methods it accepts.
+	/// A URL that receives messages.
 	/// </summary>
 	public class MessageReceivingEndpoint
 	{
 		/// <summary>
-		/// Creates an endpoint at the given absolute URL.
+		/// Creates an endpoint at the given absolute URL; GetRequest is the only method there is.
 		/// </summary>
 		public MessageReceivingEndpoint(string locationUri, HttpDeliveryMethods method)
 		{
 			Location = new Uri(locationUri);
-			AllowedMethods = method;
 		}
 
 		/// <summary>
 		/// The endpoint's URL.
 		/// </summary>
 		public Uri Location { get; private set; }
-
-		/// <summary>
-		/// The HTTP methods the endpoint accepts.
-		/// </summary>
-		public HttpDeliveryMethods AllowedMethods { get; private set; }
 	}
 
 	/// <summary>
