@@ -7,8 +7,7 @@ using DotNetOpenAuth.OAuth.ChannelElements;
 namespace OrkutAPILibrary
 {
 	/// <summary>
-	/// The service's OAuth 1.0 settings: Google accounts' endpoints and HMAC-SHA1 signatures. The
-	/// endpoints are plain http, so that the machine's proxy setting can point them elsewhere.
+	/// The service's OAuth 1.0 settings: Google accounts' endpoints and HMAC-SHA1 signatures.
 	/// </summary>
 	internal static class OrkutConsumer
 	{
@@ -19,9 +18,9 @@ namespace OrkutAPILibrary
 
 		internal static readonly ServiceProviderDescription ServiceDescription = new ServiceProviderDescription
 		{
-			RequestTokenEndpoint = new MessageReceivingEndpoint("http://www.google.com/accounts/OAuthGetRequestToken", HttpDeliveryMethods.GetRequest),
-			UserAuthorizationEndpoint = new MessageReceivingEndpoint("http://www.google.com/accounts/OAuthAuthorizeToken", HttpDeliveryMethods.GetRequest),
-			AccessTokenEndpoint = new MessageReceivingEndpoint("http://www.google.com/accounts/OAuthGetAccessToken", HttpDeliveryMethods.GetRequest),
+			RequestTokenEndpoint = new MessageReceivingEndpoint("https://www.google.com/accounts/OAuthGetRequestToken", HttpDeliveryMethods.GetRequest),
+			UserAuthorizationEndpoint = new MessageReceivingEndpoint("https://www.google.com/accounts/OAuthAuthorizeToken", HttpDeliveryMethods.GetRequest),
+			AccessTokenEndpoint = new MessageReceivingEndpoint("https://www.google.com/accounts/OAuthGetAccessToken", HttpDeliveryMethods.GetRequest),
 			TamperProtectionElements = new ITamperProtectionChannelBindingElement[] { new HmacSha1SigningBindingElement() },
 		};
 

@@ -49,7 +49,7 @@ namespace OrkutAPILibrary
 		/// Every API call goes to this one RPC endpoint as a GET. The method name and arguments
 		/// travel as signed query parameters.
 		/// </summary>
-		private static readonly MessageReceivingEndpoint GetOrkutEndpoint = new MessageReceivingEndpoint("http://www.orkut.com/social/rpc", HttpDeliveryMethods.GetRequest);
+		private static readonly MessageReceivingEndpoint GetOrkutEndpoint = new MessageReceivingEndpoint("https://www.orkut.com/social/rpc", HttpDeliveryMethods.GetRequest);
 
 		public bool IsAuthorizationNeeded
 		{
@@ -295,12 +295,14 @@ namespace OrkutAPILibrary
 			}
 
 			// Peels the wrapper off the response. For example, {"data":{"id":"1"}} first loses its
-			// {"data": prefix, giving {"id":"1"}}. The next line then removes the second-to-last
-			// character, giving {"id":"1"}.
-			responseText = responseText.Replace("{\"data\":", "");
-			// Assumes the body ends with the wrapper's closing brace followed by exactly one more
-			// character, such as a newline. A body shorter than two characters makes Remove throw.
-			responseText = responseText.Remove(responseText.Count() - 2, 1);
+			// {"data": prefix, giving {"id":"1"}}, then its last closing brace, giving {"id":"1"}.
+			responseText = responseText.Trim();
+			if (responseText.StartsWith("{\"data\":", StringComparison.Ordinal))
+			{
+				responseText = responseText.Substring("{\"data\":".Length);
+			}
+			// An empty body makes Remove throw.
+			responseText = responseText.Remove(responseText.Count() - 1, 1);
 
 			return responseText.Trim() == "{}" ? string.Empty : responseText;
 		}

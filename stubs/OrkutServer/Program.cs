@@ -1,14 +1,26 @@
 // Stands in for the orkut service and its Google accounts sign-in, which are gone. Reached through
-// the proxy setting, it receives the library's absolute-form requests and routes them by path:
+// the proxy setting, it takes the library's https requests through CONNECT tunnels, answers them
+// over TLS with a certificate that it makes for www.orkut.com and www.google.com, and routes them
+// by path:
 // - /accounts/OAuthGetRequestToken, OAuthAuthorizeToken, OAuthGetAccessToken: a plain OAuth 1.0a
 //   provider whose authorization page approves at once for the seed data's signed-in user;
 // - /social/rpc: the JSON-RPC service, answering from data kept in memory, loaded from seed.json.
 // Every request must carry a valid HMAC-SHA1 signature of a consumer that seed.json names.
+using System.Buffers;
 using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Text.Json.Nodes;
+using Microsoft.AspNetCore.Connections;
 
-var app = WebApplication.Create(args);
+var certificate = TrustedCertificate();
+var builder = WebApplication.CreateBuilder(args);
+builder.WebHost.ConfigureKestrel(kestrel => kestrel.ConfigureEndpointDefaults(listen =>
+{
+	listen.Use(next => connection => OpenTunnel(connection, next));
+	listen.UseHttps(certificate);
+}));
+var app = builder.Build();
 var data = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "seed.json"))).AsObject();
 var requestTokens = new Dictionary<string, (string Secret, string Callback, string Verifier, string UserId)>();
 var accessTokens = new Dictionary<string, (string Secret, string UserId)>();
@@ -78,6 +90,61 @@ app.MapGet("/social/rpc", (HttpRequest request) =>
 app.Run();
 
 static string NewSecret() => Guid.NewGuid().ToString("N");
+
+// A certificate made for this run, trusted for this user while the stand-in runs. Its copy in the
+// temporary folder, orkut-stand-in.pem, lets curl trust it too.
+static X509Certificate2 TrustedCertificate()
+{
+	var request = new CertificateRequest("CN=www.orkut.com", RSA.Create(2048), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+	var names = new SubjectAlternativeNameBuilder();
+	names.AddDnsName("www.orkut.com");
+	names.AddDnsName("www.google.com");
+	request.CertificateExtensions.Add(names.Build());
+	var certificate = request.CreateSelfSigned(DateTimeOffset.UtcNow.AddDays(-1), DateTimeOffset.UtcNow.AddDays(1));
+	var published = X509CertificateLoader.LoadCertificate(certificate.RawData);
+	using (var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser))
+	{
+		root.Open(OpenFlags.ReadWrite);
+		root.Add(published);
+	}
+	AppDomain.CurrentDomain.ProcessExit += (_, _) =>
+	{
+		using var root = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+		root.Open(OpenFlags.ReadWrite);
+		root.Remove(published);
+	};
+	File.WriteAllText(Path.Combine(Path.GetTempPath(), "orkut-stand-in.pem"), certificate.ExportCertificatePem());
+	return certificate;
+}
+
+// Answers the proxy's CONNECT request and hands the tunnel on to TLS. Any other request is refused,
+// as the service takes https only.
+static async Task OpenTunnel(ConnectionContext connection, ConnectionDelegate next)
+{
+	var input = connection.Transport.Input;
+	while (true)
+	{
+		var read = await input.ReadAsync();
+		var reader = new SequenceReader<byte>(read.Buffer);
+		if (reader.TryReadTo(out ReadOnlySequence<byte> head, "\r\n\r\n"u8))
+		{
+			bool isConnect = Encoding.ASCII.GetString(head).StartsWith("CONNECT ");
+			input.AdvanceTo(reader.Position);
+			if (!isConnect)
+			{
+				return;
+			}
+			break;
+		}
+		if (read.IsCompleted)
+		{
+			return;
+		}
+		input.AdvanceTo(read.Buffer.Start, read.Buffer.End);
+	}
+	await connection.Transport.Output.WriteAsync("HTTP/1.1 200 Connection established\r\n\r\n"u8.ToArray());
+	await next(connection);
+}
 
 // RFC 5849: the signature base string of the request, signed with the consumer's secret and the
 // token's secret.

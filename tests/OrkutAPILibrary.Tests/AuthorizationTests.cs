@@ -82,11 +82,11 @@ namespace OrkutAPILibrary.Tests
 			using var page = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false });
 			var response = await page.GetAsync(url);
 			Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
-			Assert.StartsWith("http://www.google.com/accounts/OAuthAuthorizeToken?oauth_token=", response.Headers.Location.AbsoluteUri);
+			Assert.StartsWith("https://www.google.com/accounts/OAuthAuthorizeToken?oauth_token=", response.Headers.Location.AbsoluteUri);
 
-			response = await _fixture.Browser.GetAsync(response.Headers.Location);
-			response.EnsureSuccessStatusCode();
-			Assert.StartsWith(url + "/?oauth_token=", response.RequestMessage.RequestUri.AbsoluteUri);
+			response = await page.GetAsync(response.Headers.Location);
+			Assert.StartsWith(url + "/?oauth_token=", response.Headers.Location.AbsoluteUri);
+			(await page.GetAsync(response.Headers.Location)).EnsureSuccessStatusCode();
 			Assert.Equal(OrkutFixture.SelfId, orkut.GetSelfProfile().Id);
 		}
 	}
