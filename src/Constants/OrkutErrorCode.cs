@@ -14,23 +14,23 @@ namespace OrkutAPILibrary.Constants {
 
     /// <summary>
     /// This response denotes an invalid or missing access token for the requested resource.
-    /// <seealso cref="OrkutErrorType.INVALID_USER"/>
-    /// <seealso cref="OrkutErrorType.TOS_NOT_ACCEPTED"/>
+    /// <seealso cref="ErrorType.INVALID_USER"/>
+    /// <seealso cref="ErrorType.TOS_NOT_ACCEPTED"/>
     /// </summary>
     private const int NOT_AUTHORIZED = 401;
 
     /// <summary>
     /// This response denotes that the user or application has exceeded the request quota. Additional requests will not be processed as described below.
-    /// <seealso cref="OrkutErrorType.API_LIMIT_EXCEEDED"/>
-    /// <seealso cref="OrkutErrorType.ALBUM_PHOTO_LIMIT_EXCEEDED"/>
-    /// <seealso cref="OrkutErrorType.PHOTO_SIZE_LIMIT_EXCEEDED"/>
-    /// <seealso cref="OrkutErrorType.MAX_FRIENDS_EXCEEDED"/>
+    /// <seealso cref="ErrorType.API_LIMIT_EXCEEDED"/>
+    /// <seealso cref="ErrorType.ALBUM_PHOTO_LIMIT_EXCEEDED"/>
+    /// <seealso cref="ErrorType.PHOTO_SIZE_LIMIT_EXCEEDED"/>
+    /// <seealso cref="ErrorType.MAX_FRIENDS_EXCEEDED"/>
     /// </summary>
     private const int USAGE_EXCEEDED = 403;
 
     /// <summary>
     /// This response code is returned during an attempt to invoke protected methods. This can occur for example when attempting to accept a friend request from someone not actually in that user's friends queue.
-    /// <seealso cref="OrkutErrorType.NO_PERMISSION"/>
+    /// <seealso cref="ErrorType.NO_PERMISSION"/>
     /// </summary>
     private const int NO_PERMISSION = 403;
 
@@ -41,10 +41,10 @@ namespace OrkutAPILibrary.Constants {
 
     /// <summary>
     /// Error code for custom errors (API Dependent)..
-    /// <seealso cref="OrkutErrorType.ALBUM_DOES_NOT_EXIST"/>
-    /// <seealso cref="OrkutErrorType.REQUIRES_CAPTCHA"/>
-    /// <seealso cref="OrkutErrorType.INVALID_PHONE_NUMBER"/>
-    /// <seealso cref="OrkutErrorType.SMS_QUOTA_EXCEEDED"/>
+    /// <seealso cref="ErrorType.ALBUM_DOES_NOT_EXIST"/>
+    /// <seealso cref="ErrorType.REQUIRES_CAPTCHA"/>
+    /// <seealso cref="ErrorType.INVALID_PHONE_NUMBER"/>
+    /// <seealso cref="ErrorType.SMS_QUOTA_EXCEEDED"/>
     /// </summary>
     private const int CUSTOM_ERROR = -32000;
   }
